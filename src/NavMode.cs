@@ -1,0 +1,9 @@
+/// <summary>
+/// Third is value 0, the default for an unassigned field.
+/// </summary>
+public enum NavMode
+{
+    Third,
+    Cockpit,
+    None
+}
