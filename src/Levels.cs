@@ -31,9 +31,9 @@ public class Levels : MonoBehaviour
 
 	public void checker()
 	{
-		// UnLockedLevel defaults to 1 when nothing is saved, so only level 1 is open on a first
+		// unlockedlevel defaults to 1 when nothing is saved, so only level 1 is open on a first
 		// run.
-		if (PlayerPrefs.GetInt ("UnLockedLevel", 1) >= 2)
+		if (PlayerPrefs.GetInt ("unlockedlevel", 1) >= 2)
 		{  
 			Level2.gameObject.GetComponent<Button>().enabled = true;
 			Level2.gameObject.transform.FindChild("Lock").gameObject.GetComponent<Image>().enabled=false;
@@ -46,7 +46,7 @@ public class Levels : MonoBehaviour
 			// calls do the same thing.
 			ActiveMission();
 		}
-		if(PlayerPrefs.GetInt ("UnLockedLevel", 1) >= 3)
+		if(PlayerPrefs.GetInt ("unlockedlevel", 1) >= 3)
 		{  
 			Level3.gameObject.GetComponent<Button>().enabled = true;
 			Level3.gameObject.transform.FindChild("Lock").gameObject.GetComponent<Image>().enabled=false;
@@ -56,7 +56,7 @@ public class Levels : MonoBehaviour
 			Star2.fillAmount=PlayerPrefs.GetFloat("star2",0f);
 			ActiveMission();
 		} 
-		if (PlayerPrefs.GetInt ("UnLockedLevel", 1) >= 4)
+		if (PlayerPrefs.GetInt ("unlockedlevel", 1) >= 4)
 		{ 
 			Level4.gameObject.GetComponent<Button>().enabled = true;
 			Level4.gameObject.transform.FindChild("Lock").gameObject.GetComponent<Image>().enabled=false;
@@ -66,7 +66,7 @@ public class Levels : MonoBehaviour
 			Star3.fillAmount=PlayerPrefs.GetFloat("star3",0f);
 			ActiveMission();
 		}  
-		if (PlayerPrefs.GetInt ("UnLockedLevel", 1) >= 5)
+		if (PlayerPrefs.GetInt ("unlockedlevel", 1) >= 5)
 		{ 
 			Level5.gameObject.GetComponent<Button>().enabled = true;
 			Level5.gameObject.transform.FindChild("Lock").gameObject.GetComponent<Image>().enabled=false;
@@ -77,7 +77,7 @@ public class Levels : MonoBehaviour
 			ActiveMission();
 		}
 		// Value 6 means all five levels are done. There is no sixth button, only the fifth star.
-		if (PlayerPrefs.GetInt ("UnLockedLevel", 1) >= 6)
+		if (PlayerPrefs.GetInt ("unlockedlevel", 1) >= 6)
 		{
 			Star5.gameObject.SetActive(true);
 			Star5bg.gameObject.SetActive(true);
@@ -90,22 +90,22 @@ public class Levels : MonoBehaviour
 		// Level 1's marker is hidden, and the marker is moved to the highest unlocked level.
 		Level1.gameObject.transform.FindChild("Image1").gameObject.SetActive(false);
 		Level1.gameObject.transform.FindChild("Image2").gameObject.SetActive(false);
-		if ( PlayerPrefs.GetInt ("UnLockedLevel", 1)==2)
+		if ( PlayerPrefs.GetInt ("unlockedlevel", 1)==2)
 		{
 			Level2.gameObject.transform.FindChild("Image1").gameObject.SetActive(true);
 			Level2.gameObject.transform.FindChild("Image2").gameObject.SetActive(true);
 		}
-		else if ( PlayerPrefs.GetInt ("UnLockedLevel", 1)==3 )
+		else if ( PlayerPrefs.GetInt ("unlockedlevel", 1)==3 )
 		{
 			Level3.gameObject.transform.FindChild("Image1").gameObject.SetActive(true);
 			Level3.gameObject.transform.FindChild("Image2").gameObject.SetActive(true);
 		}
-		else if ( PlayerPrefs.GetInt ("UnLockedLevel", 1)==4 )
+		else if ( PlayerPrefs.GetInt ("unlockedlevel", 1)==4 )
 		{
 			Level4.gameObject.transform.FindChild("Image1").gameObject.SetActive(true);
 			Level4.gameObject.transform.FindChild("Image2").gameObject.SetActive(true);
 		}
-		else if ( PlayerPrefs.GetInt ("UnLockedLevel", 1)==5 )
+		else if ( PlayerPrefs.GetInt ("unlockedlevel", 1)==5 )
 		{
 			Level5.gameObject.transform.FindChild("Image1").gameObject.SetActive(true);
 			Level5.gameObject.transform.FindChild("Image2").gameObject.SetActive(true);

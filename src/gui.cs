@@ -392,12 +392,12 @@ public class gui : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// The result flags stay unset until newfail runs 2.5s later.
+	/// MFail is set at once, so Timer does not call this again while the 2.5s delay runs.
 	/// </summary>
 	public void MissionFailed ()
 	{
 
-		
+		MFail = true;
 		Ender.SetActive (true);
 		
 		Invoke ("newfail", 2.5f);
@@ -408,12 +408,7 @@ public class gui : MonoBehaviour {
 
 	void newfail ()
 	{
-		MFail = true;
 		TopBar.SetActive (false);
-        
-		MF.SetActive (true);
-
-        GetComponent<Statistics>().showMissionFailedReward();
 
         StopTime(); 
 	}
