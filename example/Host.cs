@@ -14,6 +14,7 @@ public static class Host
 	{
 		Scenes.Register();
 		EngineHost.Start(scene);
+		EngineHost.Step();
 	}
 
 	static float Number(string text)
@@ -31,7 +32,7 @@ public static class Host
 		return "(" + Format(v.x) + ", " + Format(v.y) + ", " + Format(v.z) + ")";
 	}
 
-	static GameObject Find(string name)
+	public static GameObject Find(string name)
 	{
 		return EngineHost.Objects.Where(go => go.name == name).OrderBy(go => go.activeInHierarchy ? 0 : 1).FirstOrDefault();
 	}

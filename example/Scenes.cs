@@ -299,7 +299,7 @@ public static class Scenes
 
 	static Transform Stick(GameObject canvas)
 	{
-		GameObject stick = UI("Joystick", canvas, 200, 200);
+		GameObject stick = UI("Joystick", canvas, 1700, 250);
 		((RectTransform)stick.transform).sizeDelta = new Vector2(300, 300);
 		stick.AddComponent<Joystick>();
 		return stick.transform;

@@ -40,7 +40,7 @@ namespace UnityEngine
 			scenes.Add(new KeyValuePair<string, Action>(name, build));
 		}
 
-		// Clears the run (objects, saved prefs, time, input) and loads the named scene, as a new install starts.
+		// Clears the run (objects, saved prefs, time, input), as a new install starts; the next step loads the scene.
 		public static void Start(string scene)
 		{
 			foreach (GameObject go in objects.ToArray())
@@ -56,7 +56,6 @@ namespace UnityEngine
 			Physics.touching.Clear();
 			frame = 0;
 			pending = scene;
-			Load();
 		}
 
 		public static void Run(float seconds)
