@@ -67,7 +67,6 @@ public static class Host
 			return;
 		}
 		string rest = string.Join(" ", words.Skip(1));
-		Button button;
 		try
 		{
 			switch (words[0])
@@ -76,21 +75,12 @@ public static class Host
 					EngineHost.Run(Number(rest));
 					break;
 				case "tap":
-					if ((button = Shown(rest)) != null)
-					{
-						button.onClick.Invoke();
-					}
-					break;
 				case "press":
-					if ((button = Shown(rest)) != null)
-					{
-						button.onPointerDown.Invoke();
-					}
-					break;
 				case "release":
-					if ((button = Shown(rest)) != null)
+					Button button = Shown(rest);
+					if (button != null)
 					{
-						button.onPointerUp.Invoke();
+						(words[0] == "tap" ? button.onClick : words[0] == "press" ? button.onPointerDown : button.onPointerUp).Invoke();
 					}
 					break;
 				case "key":

@@ -1,8 +1,8 @@
 // Stand-in for the Unity engine's player loop, and the small surface that the host drives it by
 // (not Unity's): scenes registered by name in build order, the frame step, and the output line sink.
 using System;
-using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine
@@ -90,7 +90,7 @@ namespace UnityEngine
 			{
 				return;
 			}
-			foreach (Invocation invocation in invokes.FindAll(i => i.time <= Time.time))
+			foreach (Invocation invocation in invokes.Where(i => i.time <= Time.time).OrderBy(i => i.time).ToArray())
 			{
 				if (pending != null)
 				{

@@ -1,6 +1,5 @@
 // Stand-in for Unity's UI (UnityEngine.UI) and events (UnityEngine.Events): texts, images,
 // buttons and sliders that keep their state; the host clicks, holds and slides them.
-using System;
 using System.Collections.Generic;
 using UnityEngine.Events;
 
