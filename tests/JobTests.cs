@@ -507,6 +507,7 @@ public class JobTests
 		Assert.Contains(Game.Lines, l => l.StartsWith("10.8333"));
 		Game.Begin("MenuFinal");
 		Game.Do("wait 1");
+		Assert.DoesNotContain(Game.Lines, l => l.Contains("Exception"));
 		Game.Mission("Scene1");
 		Game.Obj("Player").transform.position = new Vector3(0, 60, 3000);
 		Game.Do("wait 0.1");
