@@ -38,16 +38,6 @@ namespace UnityEngine
 			get { return ReferenceEquals(parentTransform, null) ? this : parentTransform.root; }
 		}
 
-		public int childCount
-		{
-			get { return children.Count; }
-		}
-
-		public Transform GetChild(int index)
-		{
-			return children[index];
-		}
-
 		public Transform FindChild(string name)
 		{
 			return children.Find(t => t.name == name);
