@@ -312,6 +312,18 @@ public static class Scenes
 		return tyre;
 	}
 
+	// A result panel with Replay, Menu and the reward texts that Statistics fills.
+	static GameObject Panel(string name, GameObject canvas, gui game, string texts, out Text reward, out Text overtakes, out Text total)
+	{
+		GameObject panel = UI(name, canvas, 0, 0, false);
+		Tap("Replay", panel, game.replay);
+		Tap("Menu", panel, game.Menu);
+		reward = Label(texts + "Reward", panel);
+		overtakes = Label(texts + "Overtakes", panel);
+		total = Label(texts + "Total", panel);
+		return panel;
+	}
+
 	static void Mission(int gameTime)
 	{
 		Camera camera = MainCamera(0, 156, -55);
@@ -424,28 +436,13 @@ public static class Scenes
 		Hold("Brake", game.TopBar, jet.StartBrake, jet.StopBrake);
 		Hold("RollLeft", game.TopBar, game.Leftroll, game.stable);
 		Hold("RollRight", game.TopBar, game.rightroll, game.stable);
-		game.PauseMenu = UI("PauseMenu", canvas, 0, 0, false);
+		game.PauseMenu = Panel("PauseMenu", canvas, game, "Pause", out statistics.pMissionReward, out statistics.pOverTakesReward, out statistics.pTotalReward);
 		game.PauseMenu.AddComponent<RadarDisable>();
 		Picture("PauseImage", game.PauseMenu).gameObject.AddComponent<animationHelper>();
 		Tap("Resume", game.PauseMenu, game.unpause);
-		Tap("Replay", game.PauseMenu, game.replay);
-		Tap("Menu", game.PauseMenu, game.Menu);
-		statistics.pMissionReward = Label("PauseReward", game.PauseMenu);
-		statistics.pOverTakesReward = Label("PauseOvertakes", game.PauseMenu);
-		statistics.pTotalReward = Label("PauseTotal", game.PauseMenu);
-		game.MC = UI("MC", canvas, 0, 0, false);
+		game.MC = Panel("MC", canvas, game, "Complete", out statistics.mcMissionReward, out statistics.mcOverTakesReward, out statistics.mcTotalReward);
 		Tap("Next", game.MC, game.next);
-		Tap("Replay", game.MC, game.replay);
-		Tap("Menu", game.MC, game.Menu);
-		statistics.mcMissionReward = Label("CompleteReward", game.MC);
-		statistics.mcOverTakesReward = Label("CompleteOvertakes", game.MC);
-		statistics.mcTotalReward = Label("CompleteTotal", game.MC);
-		game.MF = UI("MF", canvas, 0, 0, false);
-		Tap("Replay", game.MF, game.replay);
-		Tap("Menu", game.MF, game.Menu);
-		statistics.mfMissionReward = Label("FailReward", game.MF);
-		statistics.mfOverTakesReward = Label("FailOvertakes", game.MF);
-		statistics.mfTotalReward = Label("FailTotal", game.MF);
+		game.MF = Panel("MF", canvas, game, "Fail", out statistics.mfMissionReward, out statistics.mfOverTakesReward, out statistics.mfTotalReward);
 		game.MoreMissions = UI("MoreMissions", canvas, 0, 0, false);
 		game.Ender = Make("Ender", null, 0, 150, 0, false);
 		game.Ender.AddComponent<moveBack>();
