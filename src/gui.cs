@@ -247,7 +247,7 @@ public class gui : MonoBehaviour {
 	public void rightroll ()
 	{
 		if (player) {
-			player.GetComponent<JetController> ().Left ();
+			player.GetComponent<JetController> ().Right ();
 		}
  
 	}
@@ -255,7 +255,7 @@ public class gui : MonoBehaviour {
 	public void Leftroll ()
 	{
 		if (player) {
-			player.GetComponent<JetController> ().Right ();
+			player.GetComponent<JetController> ().Left ();
 		}
 		
 
@@ -273,10 +273,12 @@ public class gui : MonoBehaviour {
     
     /// <summary>
     /// Turns on the player object that matches the active Man object and hides that Man. Ender then
-    /// shows for 2.5s and Ender2 for 3s before newcomplete runs.
+    /// shows for 2.5s and Ender2 for 3s before newcomplete runs. MComp is set at once, so Timer
+    /// does not call this, or MissionFailed, while they show.
     /// </summary>
     public void MissionCompleted ()
     {
+        MComp = true;
 
         if (Man1.activeInHierarchy)
         {

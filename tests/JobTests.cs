@@ -180,9 +180,9 @@ public class JobTests
 		Assert.True(Game.Active("Ftire"));
 		Assert.Equal(-1, Game.Get<Animation>("Ftire")["FrontWheel"].speed);
 		Game.Do("press RollLeft; wait 2");
-		Assert.InRange(Game.Obj("Player").transform.eulerAngles.z, 270, 300);
-		Game.Do("release RollLeft; press RollRight; wait 0.1");
-		Assert.True(Game.Get<JetController>("Player").LeftRoll);
+		Assert.InRange(Game.Obj("Player").transform.eulerAngles.z, 80, 90);
+		Game.Do("release RollLeft; press RollRight; wait 3");
+		Assert.InRange(Game.Obj("Player").transform.eulerAngles.z, 270, 280);
 		Game.Do("release RollRight; hold G; wait 0.1");
 		Animator f16 = Game.Get<Animator>("F16");
 		Assert.True(f16.GetBool("Multiroling"));

@@ -26,6 +26,20 @@ public class RuleTests
 	}
 
 	[Fact]
+	public void A_race_won_at_zero_stays_won_when_the_place_then_drops()
+	{
+		Game.Mission("Scene2");
+		Game.Get<Timer>("Controller").gameTime = 0.3f;
+		Game.Do("wait 0.4");
+		Game.Obj("Player").transform.position = new Vector3(0, 150, -2000);
+		Game.Do("wait 14");
+		Assert.True(Game.Active("MC"));
+		Assert.False(Game.Active("MF"));
+		Assert.Equal(2500, PlayerPrefs.GetInt("cash"));
+		Assert.Equal(1, Game.Count("ad: interstitial shown"));
+	}
+
+	[Fact]
 	public void A_lost_race_credits_the_failure_reward_once_with_one_interstitial()
 	{
 		Game.Mission("Scene3");
@@ -160,6 +174,10 @@ public class RuleTests
 		gui.MFail = false;
 		Game.Obj("MC").SetActive(true);
 		Game.Do("tap Pause");
+		Assert.False(Game.Active("PauseMenu"));
+		Game.Mission("Scene1");
+		Game.Get<Timer>("Controller").gameTime = 0.3f;
+		Game.Do("wait 0.4; key Escape; wait 1");
 		Assert.False(Game.Active("PauseMenu"));
 	}
 }
