@@ -32,9 +32,17 @@ public static class Host
 		return "(" + Format(v.x) + ", " + Format(v.y) + ", " + Format(v.z) + ")";
 	}
 
+	// NAME, or NAME/CHILD for a child of the named object.
 	public static GameObject Find(string name)
 	{
-		return EngineHost.Objects.Where(go => go.name == name).OrderBy(go => go.activeInHierarchy ? 0 : 1).FirstOrDefault();
+		string[] path = name.Split('/');
+		GameObject found = EngineHost.Objects.Where(go => go.name == path[0]).OrderBy(go => go.activeInHierarchy ? 0 : 1).FirstOrDefault();
+		foreach (string child in path.Skip(1))
+		{
+			Transform t = found == null ? null : found.transform.FindChild(child);
+			found = t == null ? null : t.gameObject;
+		}
+		return found;
 	}
 
 	static Button Shown(string name)
@@ -103,7 +111,8 @@ public static class Host
 					Input.SetTouch(new Vector2(Number(words[1]), Number(words[2])));
 					break;
 				case "lift":
-					Input.ReleaseTouch();
+				case "cancel":
+					Input.ReleaseTouch(words[0] == "cancel");
 					break;
 				case "slide":
 					Find(string.Join(" ", words.Skip(1).Take(words.Length - 2))).GetComponent<Slider>().value = Number(words[words.Length - 1]);
@@ -136,7 +145,7 @@ public static class Host
 			return "no such object";
 		}
 		List<string> parts = new List<string>();
-		parts.Add(go.name + ": " + (go.activeInHierarchy ? "active" : "inactive") + " at " + Format(go.transform.position) + " turned " + Format(go.transform.eulerAngles));
+		parts.Add(go.name + ": " + (go.activeInHierarchy ? "active" : "inactive") + " at " + Format(go.transform.position) + " turned " + Format(go.transform.eulerAngles) + " scaled " + Format(go.transform.localScale));
 		foreach (Component c in go.GetComponents<Component>())
 		{
 			string state = null;

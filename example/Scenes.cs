@@ -231,8 +231,8 @@ public static class Scenes
 			string scene = "Scene" + n;
 			Button button = Tap("Level" + n, canvas, () => loader.Load(scene));
 			button.enabled = n == 1;
-			Picture("Lock", button.gameObject);
-			Label("Text", button.gameObject).enabled = false;
+			Picture("Lock", button.gameObject).enabled = n != 1;
+			Label("Text", button.gameObject).enabled = n == 1;
 			Picture("Image1", button.gameObject, n == 1);
 			Picture("Image2", button.gameObject, n == 1);
 			buttons[n - 1] = button;
@@ -385,7 +385,7 @@ public static class Scenes
 		player.AddComponent<tttt>().wp = guns;
 
 		Transform[] jets = new Transform[4];
-		float[] xs = { -60, 60, 0 };
+		float[] xs = { -30, 30, 0 };
 		float[] zs = { 120, 60, -80 };
 		for (int k = 0; k < 3; k++)
 		{
@@ -400,8 +400,10 @@ public static class Scenes
 		}
 
 		Box(Make("Ground", null, 0, -5, 5000), 3000, 10, 20000).tag = "ground";
-		Box(Make("Bridge", null, 0, 60, 3000), 600, 20, 30).tag = "brg";
-		Box(Make("Pillar", null, 200, 100, 1500), 30, 200, 30).tag = "pillar";
+		Box(Make("LeftWall", null, -55, 200, 5000), 10, 400, 20000);
+		Box(Make("RightWall", null, 55, 200, 5000), 10, 400, 20000);
+		Box(Make("Bridge", null, 0, 150, 3000), 100, 30, 30).tag = "brg";
+		Box(Make("Pillar", null, 0, 100, 1500), 20, 200, 30).tag = "pillar";
 		Make("Train", null, 1700, 10, 800).AddComponent<TrainMovement>();
 		Make("Jet", null, -400, 350, -2000).AddComponent<Translate>();
 		Make("Finish", null, 0, 150, 9000).tag = "MissionComplete";

@@ -209,7 +209,7 @@ public class JobTests
 		Assert.Equal(0, Game.Get<Joystick>("Joystick").position.x);
 		Game.Do("touch 100 300; wait 0.1");
 		Assert.True(Game.Get<Animator>("F16").GetBool("Multiroling"));
-		Game.Do("lift; wait 0.05");
+		Game.Do("cancel; wait 0.05");
 		Assert.False(Game.Get<Animator>("F16").GetBool("Multiroling"));
 	}
 
@@ -238,19 +238,34 @@ public class JobTests
 	public void AI_jets_speed_up_when_clear_and_climb_or_turn_away_from_obstacles()
 	{
 		Game.Begin("Scene1");
-		Game.Do("tap Calibrate; wait 0.5");
-		PositionFollow low = Game.Get<PositionFollow>("EnemyProbe1");
-		Assert.False(low.HeightWarning);
-		Assert.InRange(low.sp, 80, 150);
-		Game.Obj("Enemy1").transform.position = new Vector3(-60, 60, 300);
-		Game.Obj("Pillar").transform.position = Game.Obj("Enemy2").transform.position + new Vector3(25, 0, 0);
-		Game.Get<BoxCollider>("Pillar").size = new Vector3(30, 200, 400);
-		Game.Do("wait 0.5");
-		Assert.True(low.HeightWarning);
-		Assert.InRange(low.sp, 60, 80);
-		Assert.InRange(Game.Obj("Enemy1").transform.eulerAngles.x, 300, 359);
-		Assert.True(Game.Get<PositionFollow>("EnemyProbe2").RightWarning);
-		Assert.InRange(Game.Obj("Enemy2").transform.eulerAngles.y, 300, 359);
+		Game.Do("tap Calibrate; wait 0.3");
+		PositionFollow[] probes = Enumerable.Range(1, 3).Select(n => Game.Get<PositionFollow>("EnemyProbe" + n)).ToArray();
+		Assert.True(probes[0].LeftWarning && probes[1].RightWarning && !probes[2].LeftWarning && !probes[2].RightWarning);
+		Assert.InRange(Game.Obj("Enemy1").transform.eulerAngles.y, 5, 42);
+		Assert.InRange(Game.Obj("Enemy2").transform.eulerAngles.y, 318, 355);
+		Assert.True(probes[2].sp > probes[0].sp + 10);
+		float[] pillarYaw = new float[3], bridgeHeight = new float[3], lowest = { 999, 999, 999 };
+		while (probes.Any(p => p.jet.transform.position.z < 3100))
+		{
+			EngineHost.Step();
+			for (int k = 0; k < 3; k++)
+			{
+				Transform jet = probes[k].jet.transform;
+				float z = jet.position.z;
+				if (z > 1200 && z < 1500)
+				{
+					pillarYaw[k] = System.Math.Max(pillarYaw[k], (jet.eulerAngles.y + 180) % 360 - 180);
+				}
+				if (z > 2700 && z < 3015)
+				{
+					bridgeHeight[k] = System.Math.Max(bridgeHeight[k], jet.position.y);
+				}
+				lowest[k] = System.Math.Min(lowest[k], jet.position.y);
+			}
+		}
+		Assert.All(pillarYaw, yaw => Assert.InRange(yaw, 25, 42));
+		Assert.All(bridgeHeight, y => Assert.InRange(y, 180, 250));
+		Assert.All(lowest, y => Assert.InRange(y, 130, 150));
 	}
 
 	[Fact]
@@ -509,7 +524,7 @@ public class JobTests
 		Game.Do("wait 1");
 		Assert.DoesNotContain(Game.Lines, l => l.Contains("Exception"));
 		Game.Mission("Scene1");
-		Game.Obj("Player").transform.position = new Vector3(0, 60, 3000);
+		Game.Obj("Player").transform.position = Game.Obj("Bridge").transform.position;
 		Game.Do("wait 0.1");
 		Assert.Contains("Bridge", Game.Lines);
 		Assert.DoesNotContain(Game.Lines, l => l.Contains("Exception"));

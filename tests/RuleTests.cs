@@ -129,7 +129,8 @@ public class RuleTests
 	{
 		Game.Begin("Levels");
 		Assert.False(Game.Get<Button>("Level2").enabled);
-		Assert.True(Game.Obj("Level1").transform.FindChild("Image1").gameObject.activeSelf);
+		Assert.True(Game.Obj("Level1/Image1").activeSelf);
+		Assert.False(Game.Get<Image>("Level1/Lock").enabled);
 		Assert.False(Game.Active("Star1"));
 		Game.Begin("Levels", "unlockedlevel=6 star1=0.5");
 		Assert.True(Game.Get<Button>("Level5").enabled);

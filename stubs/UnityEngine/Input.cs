@@ -39,7 +39,7 @@ namespace UnityEngine
 		static HashSet<KeyCode> before = new HashSet<KeyCode>();
 		static Dictionary<string, float> axes = new Dictionary<string, float>();
 		static Touch finger;
-		static bool down, began, moved, lifted;
+		static bool down, began, moved, lifted, canceled;
 		static Touch[] current = new Touch[0];
 
 		public static void SetKey(KeyCode key, bool pressed)
@@ -78,9 +78,11 @@ namespace UnityEngine
 			finger.position = position;
 		}
 
-		public static void ReleaseTouch()
+		// The finger goes up, or the system cancels its touch.
+		public static void ReleaseTouch(bool cancel = false)
 		{
 			lifted = down;
+			canceled = cancel;
 		}
 
 		internal static void Clear()
@@ -91,7 +93,7 @@ namespace UnityEngine
 			before.Clear();
 			axes.Clear();
 			acceleration = Vector3.zero;
-			down = began = moved = lifted = false;
+			down = began = moved = lifted = canceled = false;
 			current = new Touch[0];
 		}
 
@@ -116,7 +118,7 @@ namespace UnityEngine
 				current = new Touch[0];
 				return;
 			}
-			finger.phase = began ? TouchPhase.Began : lifted ? TouchPhase.Ended : moved ? TouchPhase.Moved : TouchPhase.Stationary;
+			finger.phase = began ? TouchPhase.Began : lifted ? (canceled ? TouchPhase.Canceled : TouchPhase.Ended) : moved ? TouchPhase.Moved : TouchPhase.Stationary;
 			if (!began && lifted)
 			{
 				down = lifted = false;
@@ -164,7 +166,7 @@ namespace UnityEngine
 
 		public static bool GetButton(string buttonName)
 		{
-			return buttonName == "Fire1" && current.Length > 0 && current[0].phase != TouchPhase.Ended;
+			return buttonName == "Fire1" && current.Length > 0 && current[0].phase < TouchPhase.Ended;
 		}
 
 		public static Touch[] touches
