@@ -264,6 +264,11 @@ namespace UnityEngine
 			EngineHost.invokes.Add(new EngineHost.Invocation { owner = this, method = methodName, time = Time.time + time, repeat = repeatRate });
 		}
 
+		public void CancelInvoke(string methodName)
+		{
+			EngineHost.invokes.RemoveAll(i => i.owner == this && i.method == methodName);
+		}
+
 		public Coroutine StartCoroutine(IEnumerator routine)
 		{
 			Coroutine coroutine = new Coroutine { owner = this, routine = routine };

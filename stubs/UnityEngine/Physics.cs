@@ -46,7 +46,7 @@ namespace UnityEngine
 
 	public class Rigidbody : Component
 	{
-		public Vector3 velocity;
+		public Vector3 velocity { get; set; }
 		public float drag;
 		public bool isKinematic;
 	}
