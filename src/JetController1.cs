@@ -177,6 +177,7 @@ public class JetController1 : MonoBehaviour
 		Radr2.localEulerAngles=RadrRot2;
 
 
+		float zp=transform.localPosition.z;
 		if(input.x!=0)
 		{
 			if(transform.localPosition.x >= LowerX)
@@ -185,9 +186,9 @@ public class JetController1 : MonoBehaviour
 				{
 					float yu=transform.localPosition.y;
 					transform.Translate(Vector3.right*input.x*Time.deltaTime*75);
-					// Height is restored after the sideways move, because Translate is in local
-					// axes and a banked jet would drift vertically.
-					transform.localPosition=new Vector3(transform.localPosition.x,yu,transform.localPosition.z); 
+					// Height and depth are restored after the sideways move, because Translate is in
+					// local axes and a banked or pitched jet would drift vertically and forward.
+					transform.localPosition=new Vector3(transform.localPosition.x,yu,zp); 
 				}
 			}
 		}
@@ -200,9 +201,8 @@ public class JetController1 : MonoBehaviour
 					float zu=transform.localPosition.x;
 					// Positive y input moves the jet down, opposite to the pitch it shows.
 					transform.Translate(Vector3.down*input.y*Time.deltaTime*25);
-					// x is restored after the vertical move for the same reason as the height
-					// above.
-					transform.localPosition=new Vector3(zu,transform.localPosition.y,transform.localPosition.z); 
+					// x and z are restored after the vertical move for the same reason as above.
+					transform.localPosition=new Vector3(zu,transform.localPosition.y,zp); 
 				}
 			}
 		}

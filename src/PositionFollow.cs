@@ -87,10 +87,11 @@ if(jet.transform.position.y < HeightLimit + 45){
 			else{
 	rot.x=Mathf.LerpAngle(rot.x,0,Time.deltaTime);
 
-				float llen=0;
-				float rlen=0;
+				float llen=Mathf.Infinity;
+				float rlen=Mathf.Infinity;
 
-			// Both side rays are unlimited here; a miss leaves that side's length at 0.
+			// Both side rays are unlimited here; a miss leaves that side's length infinite, so the
+			// open side counts as the farther one.
 			if(Physics.Raycast(transform.position,transform.right,out hitRight)){
 llen=hitRight.distance;
 			} 

@@ -34,19 +34,17 @@ public class PositioningSystem : MonoBehaviour {
 
 	void LateUpdate () {
 
-		int i=0;
-		foreach (Transform obj in Jets) {
-			if(obj==null)
+		for (int i=Jets.Length-1; i>=0; i--) {
+			if(Jets[i]==null)
 			{
 
-				// Moves the last jet into the null slot and shrinks the array; a moved-in null is
-				// not rechecked until the next frame.
+				// Moves the last jet into the null slot and shrinks the array; going from the end,
+				// the moved-in jet has already been checked.
 				Jets[i]=Jets[Jets.Length-1];
 			System.Array.Resize(ref Jets, Jets.Length -1);
 			}
 
 
-			i++;
 		}
 			
 

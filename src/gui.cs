@@ -219,6 +219,9 @@ public class gui : MonoBehaviour {
 		if (!MF.activeInHierarchy && !MC.activeInHierarchy) {
 			Time.timeScale = 1;
 			p = false;
+			// A resume within the pause delay cancels the pending ad and time stop.
+			CancelInvoke("mediation");
+			CancelInvoke("timeStop");
 			// Tilt is recalibrated on resume, so the hold the player has now becomes neutral.
 			AccelerometerCalibrator.Calliberate ();
 			PauseMenu.SetActive (false);

@@ -222,6 +222,7 @@ public class JobTests
 		Transform trainer = Game.Obj("Trainer").transform;
 		Assert.Equal(100, trainer.localPosition.x);
 		Assert.Equal(149.9f, trainer.localPosition.y, 3);
+		Assert.Equal(0, trainer.localPosition.z);
 		Game.Do("axis Horizontal -1; axis Vertical 0; wait 4");
 		Assert.Equal(-100, trainer.localPosition.x);
 		Animator model = Game.Get<Animator>("Model");
@@ -266,6 +267,10 @@ public class JobTests
 		Assert.All(pillarYaw, yaw => Assert.InRange(yaw, 25, 42));
 		Assert.All(bridgeHeight, y => Assert.InRange(y, 180, 250));
 		Assert.All(lowest, y => Assert.InRange(y, 130, 150));
+		Game.Begin("Scene1");
+		Game.Obj("RightWall").SetActive(false);
+		Game.Do("tap Calibrate; wait 3");
+		Assert.InRange(Game.Obj("Enemy3").transform.position.x, 20, 450);
 	}
 
 	[Fact]
@@ -284,6 +289,11 @@ public class JobTests
 		Assert.Equal(3, race.Jets.Length);
 		Assert.Equal("1", Game.Text("Place"));
 		Assert.Equal(2, race.Overtakes);
+		Object.Destroy(Game.Obj("Enemy3"));
+		Object.Destroy(Game.Obj("Player"));
+		Game.Do("wait 0.05");
+		Assert.Equal(new[] { "Enemy2" }, race.Jets.Select(j => j.name));
+		Assert.DoesNotContain(Game.Lines, l => l.Contains("Exception"));
 	}
 
 	[Fact]
@@ -316,6 +326,10 @@ public class JobTests
 		Assert.True(Game.Active("PauseMenu"));
 		Game.Do("key Escape; wait 0.1");
 		Assert.False(Game.Active("PauseMenu"));
+		Game.Do("tap Pause; wait 0.1; tap Resume; wait 1");
+		Assert.Equal(1, Time.timeScale);
+		Game.Do("tap Pause; wait 0.6; tap Resume; tap Pause; wait 0.1; key Escape; wait 1");
+		Assert.Equal(1, Time.timeScale);
 		Game.Do("tap Pause; wait 0.6; tap Replay; wait 0.1");
 		Assert.False(Game.Active("Calibration"));
 		Game.Get<Timer>("Controller").gameTime = 1;
@@ -525,8 +539,10 @@ public class JobTests
 		Assert.DoesNotContain(Game.Lines, l => l.Contains("Exception"));
 		Game.Mission("Scene1");
 		Game.Obj("Player").transform.position = Game.Obj("Bridge").transform.position;
+		Game.Get<Rigidbody>("Player").velocity = new Vector3(0, 0, 50);
 		Game.Do("wait 0.1");
 		Assert.Contains("Bridge", Game.Lines);
+		Assert.InRange(Game.Get<Rigidbody>("Player").velocity.magnitude, 0.9f, 1);
 		Assert.DoesNotContain(Game.Lines, l => l.Contains("Exception"));
 	}
 
