@@ -70,6 +70,11 @@ mcMissionReward.text="$ 11000";
 mcTotalReward.text="$"+((gameObject.GetComponent<PositioningSystem>().Overtakes*200)+11000).ToString();
 PlayerPrefs.SetInt("cash",PlayerPrefs.GetInt("cash")+((gameObject.GetComponent<PositioningSystem>().Overtakes*200)+11000));
 }
+else{
+mcMissionReward.text="$ 0";
+mcTotalReward.text="$"+(gameObject.GetComponent<PositioningSystem>().Overtakes*200).ToString();
+PlayerPrefs.SetInt("cash",PlayerPrefs.GetInt("cash")+(gameObject.GetComponent<PositioningSystem>().Overtakes*200));
+}
 
 
 

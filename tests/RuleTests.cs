@@ -73,15 +73,17 @@ public class RuleTests
 	}
 
 	[Fact]
-	public void Rewards_differ_by_mission_and_Scene6_credits_none()
+	public void Rewards_differ_by_mission_and_later_missions_credit_the_overtakes()
 	{
 		int[] rewards = { 1000, 2500, 4500, 7000, 11000, 0 };
 		for (int n = 1; n <= 6; n++)
 		{
 			Game.Mission("Scene" + n);
+			Game.Get<PositioningSystem>("Controller").Overtakes = 1;
 			Game.Controller().Invoke("newcomplete", 0);
 			Game.Do("wait 0.05");
-			Assert.Equal(rewards[n - 1], PlayerPrefs.GetInt("cash"));
+			Assert.Equal(rewards[n - 1] + 200, PlayerPrefs.GetInt("cash"));
+			Assert.Equal("$" + (rewards[n - 1] + 200), Game.Text("CompleteTotal"));
 		}
 	}
 
