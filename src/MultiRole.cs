@@ -26,6 +26,7 @@ public class MultiRole : MonoBehaviour {
 	{
 		
 		Mag =  Vector2.zero ;
+		Previous = pos ;
 	}
 	
 	void Ended4(int fid , Vector2 pos)
@@ -68,8 +69,8 @@ public class MultiRole : MonoBehaviour {
 				
 			}
 			
-			// Mag sums movement deltas; Previous is not reset on Begin4, so the first delta runs
-			// from the last position of the previous touch.
+			// Mag sums movement deltas; Begin4 sets Previous, so the first delta runs from where
+			// the touch began.
 			Mag = Mag + ( Current  - Previous ) ;
 			Previous = Current ;
 		}
