@@ -24,8 +24,8 @@ public GameObject jet;
 public float speedMax;
 public float speedMin;
 public float sp;
-bool f;
-bool b1;
+bool bridgeAhead;
+bool pillarAhead;
 
 	void Start() {
 		rot = jet.transform.localEulerAngles;
@@ -42,23 +42,24 @@ if(jet){
 //-------------------------------------------------for FORWARD
 if(Physics.Raycast(jet.transform.position,jet.transform.forward,out jhit,300)){
 
-// A "brg" hit within 300 ahead sets f, which later forces either a level reset or a -65 pitch.
+// A "brg" hit within 300 ahead sets bridgeAhead, which later forces either a level reset or a
+// -65 pitch.
 if(jhit.collider.gameObject.tag=="brg"){
-	f=true;
+	bridgeAhead=true;
 }
-else{f=false;}
+else{bridgeAhead=false;}
 
 if(jhit.collider.gameObject.tag=="pillar"){
-	b1=true;
+	pillarAhead=true;
 } 
-else{b1=false;}
+else{pillarAhead=false;}
 
 // Any hit within 300 ahead counts as a height warning, whatever its tag.
 HeightWarning2=true;
 }	
 else{
-	f=false;
-	b1 = false;
+	bridgeAhead=false;
+	pillarAhead = false;
 	HeightWarning2=false;
 }
 //--------------------------------for FWD
@@ -93,14 +94,14 @@ if(jet.transform.position.y < HeightLimit + 45){
 			// Both side rays are unlimited here; a miss leaves that side's length infinite, so the
 			// open side counts as the farther one.
 			if(Physics.Raycast(transform.position,transform.right,out hitRight)){
-llen=hitRight.distance;
+rlen=hitRight.distance;
 			} 
 
 			if(Physics.Raycast(transform.position,-transform.right,out hitLeft)){
-rlen=hitLeft.distance;
+llen=hitLeft.distance;
 
 			}
-				if(llen>rlen){
+				if(rlen>llen){
 rot.y=(Mathf.LerpAngle(rot.y,42,Time.deltaTime*2f));
 rot.z=(Mathf.LerpAngle(rot.z,-82,Time.deltaTime*2f));
 				}
@@ -123,7 +124,7 @@ rot.z=Mathf.LerpAngle(rot.z,82,Time.deltaTime*2f);
 		}
 	}
 
-if(f){
+if(bridgeAhead){
 if(rot.x>7f || rot.x< -7f ){
 	rot.x=0;
 	rot.y=0;
@@ -156,7 +157,7 @@ else if(rot.x<7 || rot.x>-7){
 rot.y=Mathf.LerpAngle(rot.y,-42,Time.deltaTime*3);
 rot.z=Mathf.LerpAngle(rot.z,82,Time.deltaTime*3);
 			}
-			else if(LeftWarning || b1){
+			else if(LeftWarning || pillarAhead){
 rot.y=Mathf.LerpAngle(rot.y,42,Time.deltaTime*3);
 rot.z=Mathf.LerpAngle(rot.z,-82,Time.deltaTime*3);
 			}
