@@ -184,11 +184,11 @@ public class JetController1 : MonoBehaviour
 			{
 				if(transform.localPosition.x <= UpperX)
 				{
-					float yu=transform.localPosition.y;
+					float yp=transform.localPosition.y;
 					transform.Translate(Vector3.right*input.x*Time.deltaTime*75);
 					// Height and depth are restored after the sideways move, because Translate is in
 					// local axes and a banked or pitched jet would drift vertically and forward.
-					transform.localPosition=new Vector3(transform.localPosition.x,yu,zp); 
+					transform.localPosition=new Vector3(transform.localPosition.x,yp,zp); 
 				}
 			}
 		}
@@ -198,11 +198,11 @@ public class JetController1 : MonoBehaviour
 			{
 				if(transform.localPosition.y <= UpperY)
 				{
-					float zu=transform.localPosition.x;
+					float xp=transform.localPosition.x;
 					// Positive y input moves the jet down, opposite to the pitch it shows.
 					transform.Translate(Vector3.down*input.y*Time.deltaTime*25);
 					// x and z are restored after the vertical move for the same reason as above.
-					transform.localPosition=new Vector3(zu,transform.localPosition.y,zp); 
+					transform.localPosition=new Vector3(xp,transform.localPosition.y,zp); 
 				}
 			}
 		}

@@ -11,7 +11,7 @@ public class Timer : MonoBehaviour
     public GameObject Controller;
     public GameObject Ender;
     private float elapsed = 0.0f;
-    private float t = 0.0f;
+    private float startTime = 0.0f;
     public float gameTime;
     public float RemainingTime;
     public Text mins;
@@ -24,13 +24,13 @@ public class Timer : MonoBehaviour
     {
         // Time.time counts from app launch, so the start is stored to measure only the time since
         // this script began. Time.time is scaled, so a timeScale of 0 freezes the countdown.
-        t = Time.time;
+        startTime = Time.time;
     }
 
     // Update is called once per frame
     void LateUpdate()
     {
-        elapsed = Time.time - t;
+        elapsed = Time.time - startTime;
         RemainingTime = gameTime - elapsed;
         // Clamped so the display never goes negative and the end checks below see exactly zero
         // from here on.
@@ -41,14 +41,14 @@ public class Timer : MonoBehaviour
         // Example: 75.437 remaining gives minutes 1 and seconds 15.
         int minutes = Mathf.FloorToInt(RemainingTime / 60);
         int seconds = Mathf.FloorToInt(RemainingTime - minutes * 60);
-        // Despite the name these are hundredths: 75.437 gives 7543, minus 1500 leaves 6043, and
-        // the % 100 on display keeps 43.
-        int milliseconds = Mathf.FloorToInt(RemainingTime * 100);
-        milliseconds = milliseconds - (seconds * 100);
-        // Index 00 is argument 0, and the 00 format pads to two digits, so 5 shows as 05.
-        mins.text = string.Format("{00:00}", minutes);
-        secs.text = string.Format("{00:00}", seconds);
-        MilliSecs.text = string.Format("{00:00}", milliseconds % 100);
+        // MilliSecs shows hundredths: 75.437 gives 7543, minus 1500 leaves 6043, and the % 100 on
+        // display keeps 43.
+        int hundredths = Mathf.FloorToInt(RemainingTime * 100);
+        hundredths = hundredths - (seconds * 100);
+        // The 00 format pads to two digits, so 5 shows as 05.
+        mins.text = string.Format("{0:00}", minutes);
+        secs.text = string.Format("{0:00}", seconds);
+        MilliSecs.text = string.Format("{0:00}", hundredths % 100);
         // Once time runs out, this chain is evaluated every frame, so only the gui.MComp and
         // gui.MFail flags stop a repeat ending. Scene names must match exactly, and an unlisted
         // scene does nothing at zero. Scenes 1, 6, 11, 16 and 21 always count as won.
