@@ -7,13 +7,13 @@ public class anchorpositionFollow : MonoBehaviour
 	public float xDeviation;  
 	public float yDeviation;
 	public float Delay;
-	private Vector2 temp;
+	private Vector2 markerPos;
 
 	// Use this for initialization
 	void Start () 
 	{
 		Player=GameObject.FindGameObjectWithTag("Player");
-		temp=gameObject.GetComponent<RectTransform>().position;
+		markerPos=gameObject.GetComponent<RectTransform>().position;
 	}
 
 
@@ -26,15 +26,15 @@ public class anchorpositionFollow : MonoBehaviour
 				// Below 40% of screen height the marker follows both axes; above it, only x
 				// follows. Deviations are screen fractions, so 0.1 on a 1920-wide screen is 192
 				// pixels.
-				temp=Vector2.Lerp(temp,new Vector2(Camera.main.WorldToScreenPoint(Player.transform.position).x+xDeviation*Screen.width,Camera.main.
+				markerPos=Vector2.Lerp(markerPos,new Vector2(Camera.main.WorldToScreenPoint(Player.transform.position).x+xDeviation*Screen.width,Camera.main.
 					                                   WorldToScreenPoint(Player.transform.position).y+Screen.height*yDeviation),Time.deltaTime*Delay);
 			}
 			else
 			{
-				temp=Vector2.Lerp(temp,new Vector2(Camera.main.WorldToScreenPoint(Player.transform.position).x+xDeviation*Screen.width,gameObject.GetComponent<RectTransform>().position.y),Time.deltaTime*Delay);
+				markerPos=Vector2.Lerp(markerPos,new Vector2(Camera.main.WorldToScreenPoint(Player.transform.position).x+xDeviation*Screen.width,gameObject.GetComponent<RectTransform>().position.y),Time.deltaTime*Delay);
 			}
 		}
 		// Runs even without a Player, holding the marker at its last target.
-		gameObject.GetComponent<RectTransform>().position=temp;
+		gameObject.GetComponent<RectTransform>().position=markerPos;
 	}
 }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class smokeActivator : MonoBehaviour {
 
-    float temp;
+    float startHP;
 
     public GameObject DamageSmoke;
 
@@ -11,14 +11,14 @@ public class smokeActivator : MonoBehaviour {
 
         // Keeps the starting HP as the reference. For 200 HP, smoke starts below 150, and nothing
         // turns it off again.
-        temp = gameObject.GetComponent<DamageManager>().HP;
+        startHP = gameObject.GetComponent<DamageManager>().HP;
 
     }
 
     void Update()
     {
 
-        if (gameObject.GetComponent<DamageManager>().HP < temp * 0.75f)
+        if (gameObject.GetComponent<DamageManager>().HP < startHP * 0.75f)
         {
 
             DamageSmoke.SetActive(true);

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class soundpulse : MonoBehaviour {
 
-    float t;
+    float lastPick;
     public float delay;
 
     public float Lower_val;
@@ -13,7 +13,7 @@ public class soundpulse : MonoBehaviour {
 
 	void Start ()
     {
-        t = Time.time;
+        lastPick = Time.time;
 	
 	}
 	
@@ -40,12 +40,12 @@ public class soundpulse : MonoBehaviour {
      transform.Translate(Vector3.right * Time.deltaTime * zMovementSpeed);
         
         // A new random y is picked every delay seconds, while x advances smoothly.
-        if (Time.time > t+delay)
+        if (Time.time > lastPick+delay)
         {
 
            transform.position= new Vector3(transform.position.x,Random.Range(Lower_val,Upper_val),transform.position.z);
 
-            t = Time.time;
+            lastPick = Time.time;
         }
 
         

@@ -2,15 +2,15 @@ using UnityEngine;
 
 public class uiTiltMovement : MonoBehaviour
 { 
-    Vector3 rot;
+    Vector3 offset;
     Vector3 input;
-    Vector3 srot;
+    Vector3 startPos;
     RectTransform self;
 	
 	void Start ()
 	{
 		self = GetComponent<RectTransform>();
-        srot = self.anchoredPosition;
+        startPos = self.anchoredPosition;
 	}
 	
 	void Update ()
@@ -20,9 +20,9 @@ public class uiTiltMovement : MonoBehaviour
         
         // Full input of 1 moves the element up to 135 units sideways and 60 vertically from its
         // starting spot.
-        rot.x = Mathf.Lerp(rot.x, input.x * 135, Time.deltaTime * 6.75f);
-        rot.y = Mathf.Lerp(rot.y, input.y *60 , Time.deltaTime *6.5f );
-        self.anchoredPosition = srot+rot;
+        offset.x = Mathf.Lerp(offset.x, input.x * 135, Time.deltaTime * 6.75f);
+        offset.y = Mathf.Lerp(offset.y, input.y *60 , Time.deltaTime *6.5f );
+        self.anchoredPosition = startPos+offset;
 
 
 	}
