@@ -3,8 +3,6 @@ using UnityEngine;
 public class AspectUtility : MonoBehaviour {
     
     
-    public AspectUtility() { }
-
     void Start()
     {
         // On a 4:3 screen windowaspect is 1.333 and scaleheight 0.75, giving height 0.75 at y

@@ -49,8 +49,7 @@ public class PositioningSystem : MonoBehaviour {
 			
 
 
-		JetsPosZ = System.Linq.Enumerable.ToArray(
-			System.Linq.Enumerable.OrderBy(Jets, (Jet) => Jet.position.z));
+		JetsPosZ = Jets.OrderBy(Jet => Jet.position.z).ToArray();
 
 		if (Player) {
 

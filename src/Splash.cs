@@ -16,10 +16,10 @@ public class Splash : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		if(asyncvar!=null){
-		double progress =(double)asyncvar.progress;
+		float progress =asyncvar.progress;
 		// Doubled so the bar reaches 1 at progress 0.5; it can grow past 1 as progress rises.
 		progress =progress* 2f;
-		bar.localScale=new Vector3 ((float)progress,bar.localScale.y,bar.localScale.z);
+		bar.localScale=new Vector3 (progress,bar.localScale.y,bar.localScale.z);
 		}
 	}
 

@@ -14,7 +14,7 @@ public class gui : MonoBehaviour {
 	/// <summary>
 	/// These static flags outlive Application.LoadLevel, so Start clears them on every scene load.
 	/// </summary>
-	public static bool p;
+	public static bool paused;
 	public GameObject PauseMenu;
 	public GameObject TopBar;
 	public static bool MFail;
@@ -83,7 +83,7 @@ public class gui : MonoBehaviour {
 		
 		MComp = false;
 		MFail = false;
-		p = false;
+		paused = false;
 	}
 	
 	// Update is called once per frame
@@ -93,12 +93,12 @@ public class gui : MonoBehaviour {
 		if (Input.GetKeyDown (KeyCode.Escape)) {
 			// Pchk turns true only once timeStop has run. Escape pressed during the pause delay is
 			// ignored.
-			if (p == true && Pchk== true) {
+			if (paused == true && Pchk== true) {
 				unpause ();	
 				Pchk=false;
 			}
 			
-			else if (p == false) {
+			else if (paused == false) {
 				pause ();
 			}
 		}
@@ -179,7 +179,7 @@ public class gui : MonoBehaviour {
 	{
 		// Pause is refused once a result is set or a result panel is showing.
 		if (!MComp && !MFail && !MF.activeInHierarchy && !MC.activeInHierarchy) {
-			p = true;
+			paused = true;
 			TopBar.SetActive (false);
 			PauseMenu.SetActive (true);
 
@@ -218,7 +218,7 @@ public class gui : MonoBehaviour {
 	{
 		if (!MF.activeInHierarchy && !MC.activeInHierarchy) {
 			Time.timeScale = 1;
-			p = false;
+			paused = false;
 			// A resume within the pause delay cancels the pending ad and time stop.
 			CancelInvoke("mediation");
 			CancelInvoke("timeStop");

@@ -34,25 +34,22 @@ public class missile : MonoBehaviour
         {
 
 			ContactPoint contact = col.contacts [0];
- 			GameObject go3 = (GameObject)Instantiate (maxExplosion, contact.point, transform.rotation);
+ 			GameObject explosion = (GameObject)Instantiate (maxExplosion, contact.point, transform.rotation);
 			
 			Destroy (col.gameObject);
 			Destroy (gameObject);
 			
-			Destroy (go3, 1);
+			Destroy (explosion, 1);
 			
 		} else if (col.gameObject.tag != "arms") {
 			ContactPoint contact = col.contacts [0];
 			
-			GameObject go2 = (GameObject)Instantiate (maxExplosion, contact.point, transform.rotation);
+			GameObject explosion = (GameObject)Instantiate (maxExplosion, contact.point, transform.rotation);
 			for (int i=0; i<cubes.Length; i++) {
 
 				if (cubes[i] != null)
                 {
-                    float x;
-					x = Vector3.Distance (cubes[i].transform.position,contact.point);
-					
-					if (x < 20)
+					if (Vector3.Distance (cubes[i].transform.position,contact.point) < 20)
                     {
 					 	
                         Destroy (cubes[i], 0.45f);
@@ -61,7 +58,7 @@ public class missile : MonoBehaviour
 				}
 			}
 			
-			Destroy (go2, 1.0f);
+			Destroy (explosion, 1.0f);
 			
 			Destroy (gameObject);
 		}
@@ -70,9 +67,9 @@ public class missile : MonoBehaviour
     void FinalExplosion()
     {
 
-        GameObject go =
+        GameObject explosion =
               (GameObject)Instantiate(maxExplosion, transform.position, transform.rotation);
-        Destroy(go, 1);
+        Destroy(explosion, 1);
 
     }
 

@@ -45,8 +45,8 @@ public class StoreController : MonoBehaviour {
 
 	void Start () {
 
-// -1 keeps the screen from sleeping while in the store.
-Screen.sleepTimeout=-1;
+// Keeps the screen from sleeping while in the store.
+Screen.sleepTimeout=SleepTimeout.NeverSleep;
 
 		// Restores the last shown jet; a saved index outside the array throws here.
 		i=PlayerPrefs.GetInt("helinum",i);
