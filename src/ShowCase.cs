@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public class ShowCase : MonoBehaviour {
 
-bool sc;
+bool freeView;
 public GameObject Nextb;
 public GameObject Previousb;
 public GameObject Play;
@@ -18,7 +18,7 @@ Vector3 rot;
 	void Update () {
 
 	// Applied every frame, so any other script enabling camRot or these buttons is undone.
-	if(!sc){
+	if(!freeView){
 			Nextb.SetActive(true);
 		Previousb.SetActive(true);
 		Play.SetActive(true);
@@ -26,7 +26,7 @@ Vector3 rot;
 		Camera.main.GetComponent<camRot>().enabled=false;
 					}
 
-if(sc){
+if(freeView){
 			Nextb.SetActive(false);
 		Previousb.SetActive(false);
 		Play.SetActive(false);
@@ -37,6 +37,6 @@ if(sc){
 	}
 
 	public void changeView(){
-		sc=!sc;
+		freeView=!freeView;
 	}
 }
